@@ -2651,7 +2651,6 @@ namespace WpfApplication1
             button6.IsEnabled = true;
             button7.IsEnabled = true;
             button9.IsEnabled = true;
-            button8.IsEnabled = false;
             label3.Content = null;
             if (groupBox1.IsEnabled == true)
                 groupBox1.IsEnabled = false;
@@ -2659,6 +2658,9 @@ namespace WpfApplication1
             Difficulty = 0;
             // Clears any marks left on the board.
             reset();
+            // reset turns both back on; they stay off until a level is picked.
+            button8.IsEnabled = false;
+            button10.IsEnabled = false;
         }
 
         /// <summary>

@@ -2081,12 +2081,13 @@ namespace WpfApplication1
             button5.IsEnabled = true;
             button6.IsEnabled = true;
             button7.IsEnabled = true;
-            button8.IsEnabled = false;
             label3.Content = null;
             if (groupBox1.IsEnabled)
                 groupBox1.IsEnabled = false;
             Difficulty = 0;
             reset();
+            button8.IsEnabled = false;
+            button9.IsEnabled = false;
             Cell1.IsEnabled = false;
             Cell2.IsEnabled = false;
             Cell3.IsEnabled = false;
