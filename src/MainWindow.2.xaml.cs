@@ -2644,7 +2644,7 @@ namespace WpfApplication1
 
         /// <summary>
         /// Only reachable between games, since Start disables this button and reset enables it
-        /// again.
+        /// again. After it, this button and Start stay off until a level is picked.
         /// </summary>
         private void button8_Click(object sender, RoutedEventArgs e)
         {

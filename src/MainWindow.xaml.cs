@@ -2074,7 +2074,8 @@ namespace WpfApplication1
 
         /// <summary>
         /// Returns to level selection: re-enables the level buttons, clears the level and the
-        /// board, then locks the cells. reset() enables every cell, so the disables must follow it.
+        /// board, then locks the cells, button8 and button9 until a level is picked. reset()
+        /// enables every cell and button8, so the disables must follow it.
         /// </summary>
         private void button8_Click(object sender, RoutedEventArgs e)
         {
