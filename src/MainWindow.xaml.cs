@@ -34,7 +34,7 @@ namespace WpfApplication1
         /// room. Nearer cells move more: Cell2's left margin goes 127 to 147 (20), Cell5's left and
         /// top 127/123 to 142/138 (15), and Cell9's 233/229 to 238/234 (5).
         /// </summary>
-        private void button1_MouseEnter(object sender, MouseEventArgs e)
+        private void b1_MouseEnter(object sender, MouseEventArgs e)
         {
             EnlargeCell(Cell1.Name);
 
@@ -96,7 +96,7 @@ namespace WpfApplication1
         /// cell jumps before moving. BeginAnimation holds the final value, so the To here is what
         /// puts the margin back at rest.
         /// </summary>
-        private void button1_MouseLeave(object sender, MouseEventArgs e)
+        private void b1_MouseLeave(object sender, MouseEventArgs e)
         {
             small(Cell1.Name);
 
@@ -154,7 +154,7 @@ namespace WpfApplication1
         /// Hover on Cell2: Cell1's right margin 250 to 270, Cell3's left 233 to 253 and Cell5's top
         /// 123 to 143, each 20. The other cells move 10 to 15.
         /// </summary>
-        private void button2_MouseEnter(object sender, MouseEventArgs e)
+        private void b2_MouseEnter(object sender, MouseEventArgs e)
         {
             EnlargeCell(Cell2.Name);
 
@@ -211,7 +211,7 @@ namespace WpfApplication1
         /// <summary>
         /// Reverse of the Cell2 hover. The Froms equal that handler's Tos.
         /// </summary>
-        private void button2_MouseLeave(object sender, MouseEventArgs e)
+        private void b2_MouseLeave(object sender, MouseEventArgs e)
         {
             small(Cell2.Name);
 
@@ -269,7 +269,7 @@ namespace WpfApplication1
         /// Hover on Cell3: Cell2's right margin 143 to 163 and Cell6's top 123 to 143, each 20.
         /// Cell7, the farthest, moves 5.
         /// </summary>
-        private void button3_MouseEnter(object sender, MouseEventArgs e)
+        private void b3_MouseEnter(object sender, MouseEventArgs e)
         {
             EnlargeCell(Cell3.Name);
 
@@ -326,7 +326,7 @@ namespace WpfApplication1
         /// <summary>
         /// Reverse of the Cell3 hover.
         /// </summary>
-        private void button3_MouseLeave(object sender, MouseEventArgs e)
+        private void b3_MouseLeave(object sender, MouseEventArgs e)
         {
             small(Cell3.Name);
 
@@ -959,7 +959,7 @@ namespace WpfApplication1
         /// Hover on Cell9: Cell3's bottom 227 to 242 (15), Cell6's bottom 120 to 140 (20) and
         /// Cell8's right 143 to 163 (20). Cell1, the farthest, moves 5.
         /// </summary>
-        private void button9_MouseEnter_1(object sender, MouseEventArgs e)
+        private void b9_MouseEnter(object sender, MouseEventArgs e)
         {
             EnlargeCell(Cell9.Name);
 
@@ -1016,7 +1016,7 @@ namespace WpfApplication1
         /// <summary>
         /// Reverse of the Cell9 hover.
         /// </summary>
-        private void button9_MouseLeave(object sender, MouseEventArgs e)
+        private void b9_MouseLeave(object sender, MouseEventArgs e)
         {
             small(Cell9.Name);
 
