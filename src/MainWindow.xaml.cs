@@ -1341,11 +1341,9 @@ namespace WpfApplication1
                     // Move order: complete an own line, then block a player line, then (extreme
                     // only) centre or corner, then a nearby cell. jingong must come before
                     // TryBlockThreat, or the computer would block when it could win.
-                    int jg = jingong();
-                    if (jg == 0)
+                    if (jingong() == 0)
                     {
-                        int wd = TryBlockThreat();
-                        if (wd == 0)
+                        if (TryBlockThreat() == 0)
                         {
                             // ex stays 0 at normal difficulty, so normal goes straight from
                             // blocking to the nearby-cell move.
@@ -1387,11 +1385,9 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int jg = jingong();
-                    if (jg == 0)
+                    if (jingong() == 0)
                     {
-                        int wd = TryBlockThreat();
-                        if (wd == 0)
+                        if (TryBlockThreat() == 0)
                         {
                             int ex = 0;
                             if (Difficulty == 3)
@@ -1426,11 +1422,9 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int jg = jingong();
-                    if (jg == 0)
+                    if (jingong() == 0)
                     {
-                        int wd = TryBlockThreat();
-                        if (wd == 0)
+                        if (TryBlockThreat() == 0)
                         {
                             int ex = 0;
                             if (Difficulty == 3)
@@ -1464,11 +1458,9 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int jg = jingong();
-                    if (jg == 0)
+                    if (jingong() == 0)
                     {
-                        int wd = TryBlockThreat();
-                        if (wd == 0)
+                        if (TryBlockThreat() == 0)
                         {
                             int ex = 0;
                             if (Difficulty == 3)
@@ -1502,11 +1494,9 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int jg = jingong();
-                    if (jg == 0)
+                    if (jingong() == 0)
                     {
-                        int wd = TryBlockThreat();
-                        if (wd == 0)
+                        if (TryBlockThreat() == 0)
                         {
                             int ex = 0;
                             if (Difficulty == 3)
@@ -1542,11 +1532,9 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int jg = jingong();
-                    if (jg == 0)
+                    if (jingong() == 0)
                     {
-                        int wd = TryBlockThreat();
-                        if (wd == 0)
+                        if (TryBlockThreat() == 0)
                         {
                             int ex = 0;
                             if (Difficulty == 3)
@@ -1580,11 +1568,9 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int jg = jingong();
-                    if (jg == 0)
+                    if (jingong() == 0)
                     {
-                        int wd = TryBlockThreat();
-                        if (wd == 0)
+                        if (TryBlockThreat() == 0)
                         {
                             int ex = 0;
                             if (Difficulty == 3)
@@ -1618,11 +1604,9 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int jg = jingong();
-                    if (jg == 0)
+                    if (jingong() == 0)
                     {
-                        int wd = TryBlockThreat();
-                        if (wd == 0)
+                        if (TryBlockThreat() == 0)
                         {
                             int ex = 0;
                             if (Difficulty == 3)
@@ -1656,10 +1640,9 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int jg = jingong(); if (jg == 0)
+                    if (jingong() == 0)
                     {
-                        int wd = TryBlockThreat();
-                        if (wd == 0)
+                        if (TryBlockThreat() == 0)
                         {
                             int ex = 0;
                             if (Difficulty == 3)

@@ -2268,21 +2268,19 @@ namespace WpfApplication1
                 else
                 {
                     // Winning comes before blocking.
-                    int aa = jingong();
-                    if (aa == 0)
+                    if (jingong() == 0)
                     {
                         // Blocking comes only when the computer cannot win this turn.
-                        int aa1 = BlockPlayerLine();
-                        if (aa1 == 0)
+                        if (BlockPlayerLine() == 0)
                         {
-                            int aa3 = 0;
-                            // On Normal aa3 stays 0, so the flow goes straight to a cell next to
+                            int ex = 0;
+                            // On Normal ex stays 0, so the flow goes straight to a cell next to
                             // the one clicked.
                             if (Difficulty == 3)
                             {
-                                aa3 = extremeAI();
+                                ex = extremeAI();
                             }
-                            if (aa3 == 0)
+                            if (ex == 0)
                             {
                                 // These three cells are the b1 entry of PickCounterMove. When all
                                 // are taken, random would loop forever on that list, so the first
@@ -2314,18 +2312,16 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int aa = jingong();
-                    if (aa == 0)
+                    if (jingong() == 0)
                     {
-                        int aa1 = BlockPlayerLine();
-                        if (aa1 == 0)
+                        if (BlockPlayerLine() == 0)
                         {
-                            int aa3 = 0;
+                            int ex = 0;
                             if (Difficulty == 3)
                             {
-                                aa3 = extremeAI();
+                                ex = extremeAI();
                             }
-                            if (aa3 == 0)
+                            if (ex == 0)
                             {
                                 // Must match the b2 entry of PickCounterMove: b1, b3 and b5.
                                 if (!b1.IsEnabled && !b3.IsEnabled && !b5.IsEnabled)
@@ -2350,18 +2346,16 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int aa = jingong();
-                    if (aa == 0)
+                    if (jingong() == 0)
                     {
-                        int aa1 = BlockPlayerLine();
-                        if (aa1 == 0)
+                        if (BlockPlayerLine() == 0)
                         {
-                            int aa3 = 0;
+                            int ex = 0;
                             if (Difficulty == 3)
                             {
-                                aa3 = extremeAI();
+                                ex = extremeAI();
                             }
-                            if (aa3 == 0)
+                            if (ex == 0)
                             {
                                 // Must match the b3 entry of PickCounterMove: b2, b5 and b6.
                                 if (!b2.IsEnabled && !b6.IsEnabled && !b5.IsEnabled)
@@ -2386,18 +2380,16 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int aa = jingong();
-                    if (aa == 0)
+                    if (jingong() == 0)
                     {
-                        int aa1 = BlockPlayerLine();
-                        if (aa1 == 0)
+                        if (BlockPlayerLine() == 0)
                         {
-                            int aa3 = 0;
+                            int ex = 0;
                             if (Difficulty == 3)
                             {
-                                aa3 = extremeAI();
+                                ex = extremeAI();
                             }
-                            if (aa3 == 0)
+                            if (ex == 0)
                             {
                                 // Must match the b4 entry of PickCounterMove: b1, b5 and b7.
                                 if (!b1.IsEnabled && !b7.IsEnabled && !b5.IsEnabled)
@@ -2422,18 +2414,16 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int aa = jingong();
-                    if (aa == 0)
+                    if (jingong() == 0)
                     {
-                        int aa1 = BlockPlayerLine();
-                        if (aa1 == 0)
+                        if (BlockPlayerLine() == 0)
                         {
-                            int aa3 = 0;
+                            int ex = 0;
                             if (Difficulty == 3)
                             {
-                                aa3 = extremeAI();
+                                ex = extremeAI();
                             }
-                            if (aa3 == 0)
+                            if (ex == 0)
                             {
                                 // The centre's list in PickCounterMove holds all eight other
                                 // cells, so this tests every one of them.
@@ -2459,18 +2449,16 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int aa = jingong();
-                    if (aa == 0)
+                    if (jingong() == 0)
                     {
-                        int aa1 = BlockPlayerLine();
-                        if (aa1 == 0)
+                        if (BlockPlayerLine() == 0)
                         {
-                            int aa3 = 0;
+                            int ex = 0;
                             if (Difficulty == 3)
                             {
-                                aa3 = extremeAI();
+                                ex = extremeAI();
                             }
-                            if (aa3 == 0)
+                            if (ex == 0)
                             {
                                 // Must match the b6 entry of PickCounterMove: b3, b5 and b9.
                                 if (!b3.IsEnabled && !b9.IsEnabled && !b5.IsEnabled)
@@ -2495,18 +2483,16 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int aa = jingong();
-                    if (aa == 0)
+                    if (jingong() == 0)
                     {
-                        int aa1 = BlockPlayerLine();
-                        if (aa1 == 0)
+                        if (BlockPlayerLine() == 0)
                         {
-                            int aa3 = 0;
+                            int ex = 0;
                             if (Difficulty == 3)
                             {
-                                aa3 = extremeAI();
+                                ex = extremeAI();
                             }
-                            if (aa3 == 0)
+                            if (ex == 0)
                             {
                                 // Must match the b7 entry of PickCounterMove: b4, b5 and b8.
                                 if (!b4.IsEnabled && !b8.IsEnabled && !b5.IsEnabled)
@@ -2531,18 +2517,16 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int aa = jingong();
-                    if (aa == 0)
+                    if (jingong() == 0)
                     {
-                        int aa1 = BlockPlayerLine();
-                        if (aa1 == 0)
+                        if (BlockPlayerLine() == 0)
                         {
-                            int aa3 = 0;
+                            int ex = 0;
                             if (Difficulty == 3)
                             {
-                                aa3 = extremeAI();
+                                ex = extremeAI();
                             }
-                            if (aa3 == 0)
+                            if (ex == 0)
                             {
                                 // Must match the b8 entry of PickCounterMove: b5, b7 and b9.
                                 if (!b7.IsEnabled && !b9.IsEnabled && !b5.IsEnabled)
@@ -2567,18 +2551,16 @@ namespace WpfApplication1
                     easyAI();
                 else
                 {
-                    int aa = jingong();
-                    if (aa == 0)
+                    if (jingong() == 0)
                     {
-                        int aa1 = BlockPlayerLine();
-                        if (aa1 == 0)
+                        if (BlockPlayerLine() == 0)
                         {
-                            int aa3 = 0;
+                            int ex = 0;
                             if (Difficulty == 3)
                             {
-                                aa3 = extremeAI();
+                                ex = extremeAI();
                             }
-                            if (aa3 == 0)
+                            if (ex == 0)
                             {
                                 // Must match the b9 entry of PickCounterMove: b5, b6 and b8.
                                 if (!b5.IsEnabled && !b6.IsEnabled && !b8.IsEnabled)
