@@ -1670,8 +1670,7 @@ namespace WpfApplication1
         public void easyAI()
         {
             string[] str = { "Cell1", "Cell2", "Cell3", "Cell4", "Cell5", "Cell6", "Cell7", "Cell8", "Cell9" };
-            string Rando = random(str);
-            AIselect(Rando);
+            AIselect(random(str));
         }
         /// <summary>
         /// Returns 1 after taking the centre and 2 after taking a corner, tried as 1, 3, 7, 9.
@@ -1704,41 +1703,32 @@ namespace WpfApplication1
             {
                 case "Cell1":
                     string[] b1 = { "Cell2", "Cell4", "Cell5" };
-                    string f1 = random(b1);
-                    AIselect(f1); break;
+                    AIselect(random(b1)); break;
                 case "Cell2":
                     string[] b2 = { "Cell1", "Cell3", "Cell5" };
-                    string f2 = random(b2);
-                    AIselect(f2); break;
+                    AIselect(random(b2)); break;
                 case "Cell3":
                     string[] b3 = { "Cell2", "Cell5", "Cell6" };
-                    string f3 = random(b3);
-                    AIselect(f3); break;
+                    AIselect(random(b3)); break;
                 case "Cell4":
                     string[] b4 = { "Cell1", "Cell5", "Cell7" };
-                    string f4 = random(b4);
-                    AIselect(f4); break;
+                    AIselect(random(b4)); break;
                 case "Cell5":
                     // The centre touches every other cell, so all eight are candidates.
                     string[] b5 = { "Cell1", "Cell2", "Cell3", "Cell4", "Cell6", "Cell7", "Cell8", "Cell9" };
-                    string f5 = random(b5);
-                    AIselect(f5); break;
+                    AIselect(random(b5)); break;
                 case "Cell6":
                     string[] b6 = { "Cell3", "Cell5", "Cell9" };
-                    string f6 = random(b6);
-                    AIselect(f6); break;
+                    AIselect(random(b6)); break;
                 case "Cell7":
                     string[] b7 = { "Cell4", "Cell5", "Cell8" };
-                    string f7 = random(b7);
-                    AIselect(f7); break;
+                    AIselect(random(b7)); break;
                 case "Cell8":
                     string[] b8 = { "Cell9", "Cell5", "Cell7" };
-                    string f8 = random(b8);
-                    AIselect(f8); break;
+                    AIselect(random(b8)); break;
                 case "Cell9":
                     string[] b9 = { "Cell6", "Cell5", "Cell8" };
-                    string f9 = random(b9);
-                    AIselect(f9); break;
+                    AIselect(random(b9)); break;
             }
 
         }
@@ -1752,7 +1742,7 @@ namespace WpfApplication1
                 case "Cell1":
                     Cell1.Content = "O"; Cell1.IsEnabled = false; break;
                 case "Cell2":
-                    Cell2.Content = "O"; Cell2.IsEnabled = false; ; break;
+                    Cell2.Content = "O"; Cell2.IsEnabled = false; break;
                 case "Cell3":
                     Cell3.Content = "O"; Cell3.IsEnabled = false; break;
                 case "Cell4":
@@ -1782,7 +1772,6 @@ namespace WpfApplication1
             string[] ss;
             string st;
             int i;
-            string result;
 
             // Repeats until the first entry of a fresh sequence names an enabled cell. Taken cells
             // are not filtered out of str; a pick that lands on one is simply drawn again.
@@ -1841,9 +1830,8 @@ namespace WpfApplication1
                 }
                 // j is 1 only when the picked cell is free, and that ends the search.
                 if (j == 1)
-                { result = ss[0]; break; }//当随机排列第一个满足条件时终止循环
+                    return ss[0];//当随机排列第一个满足条件时终止循环
             }
-            return result;
         }
         /// <summary>
         /// Plays O on the lowest-numbered free cell. Does nothing when every cell is taken.

@@ -1628,29 +1628,25 @@ namespace WpfApplication1
                     {
                         // Corner b1: its edge neighbours b2 and b4 plus the centre.
                         string[] strs = { "b2", "b4", "b5" };
-                        string aistr = random(strs);
-                        AIselect(aistr);
+                        AIselect(random(strs));
                         break;
                     }
                 case "b2":
                     {
                         string[] strs = { "b1", "b3", "b5" };
-                        string aistr = random(strs);
-                        AIselect(aistr);
+                        AIselect(random(strs));
                         break;
                     }
                 case "b3":
                     {
                         string[] strs = { "b2", "b5", "b6" };
-                        string aistr = random(strs);
-                        AIselect(aistr);
+                        AIselect(random(strs));
                         break;
                     }
                 case "b4":
                     {
                         string[] strs = { "b1", "b5", "b7" };
-                        string aistr = random(strs);
-                        AIselect(aistr);
+                        AIselect(random(strs));
                         break;
                     }
                 case "b5":
@@ -1658,36 +1654,31 @@ namespace WpfApplication1
                         // Centre: every other cell, so the reply can be any free cell on the
                         // board.
                         string[] strs = { "b1", "b2", "b3", "b4", "b6", "b7", "b8", "b9" };
-                        string aistr = random(strs);
-                        AIselect(aistr);
+                        AIselect(random(strs));
                         break;
                     }
                 case "b6":
                     {
                         string[] strs = { "b3", "b5", "b9" };
-                        string aistr = random(strs);
-                        AIselect(aistr);
+                        AIselect(random(strs));
                         break;
                     }
                 case "b7":
                     {
                         string[] strs = { "b4", "b5", "b8" };
-                        string aistr = random(strs);
-                        AIselect(aistr);
+                        AIselect(random(strs));
                         break;
                     }
                 case "b8":
                     {
                         string[] strs = { "b9", "b5", "b7" };
-                        string aistr = random(strs);
-                        AIselect(aistr);
+                        AIselect(random(strs));
                         break;
                     }
                 case "b9":
                     {
                         string[] strs = { "b6", "b5", "b8" };
-                        string aistr = random(strs);
-                        AIselect(aistr);
+                        AIselect(random(strs));
                         break;
                     }
             }
@@ -2190,8 +2181,7 @@ namespace WpfApplication1
         public void easyAI()
         {
             string[] strs = { "b1", "b2", "b3", "b4", "b5", "b6", "b7", "b8", "b9" };
-            string aistr = random(strs);
-            AIselect(aistr);
+            AIselect(random(strs));
         }
         /// <summary>
         /// Takes the centre if free, else the first free corner in the order b1, b3, b7, b9; edge
