@@ -2079,7 +2079,6 @@ namespace WpfApplication1
         {
             groupBox1.IsEnabled = true;
             button9.IsEnabled = false;
-            groupBox1.IsEnabled = true;
 
             Cell1.IsEnabled = true;
             Cell2.IsEnabled = true;
